@@ -1,0 +1,49 @@
+namespace VelmeTec
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class __Secure_SinkHelper : __Secure
+    {
+        public int m_dwCookie;
+
+        internal __Secure_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+        }
+    }
+
+    internal sealed partial class __Secure_EventProvider : __Secure_Event, IDisposable
+    {
+        private UCOMIConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private UCOMIConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            UCOMIConnectionPoint pCP = null;
+            // Guid(byte[]) reads the first three fields little-endian, so these bytes do not
+            // follow the GUID's written order.
+            Guid gUID = new Guid(new byte[] { 0xe3, 0x7e, 1, 0x9e, 0x73, 0x69, 10, 0x4f, 0xa8, 0xde, 0xd8, 0x2c, 0x41, 11, 0x2e, 0x38 });
+            // A failing HRESULT throws here, leaving the connection point and sink list unset.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out pCP);
+            this.m_ConnectionPoint = pCP;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        public __Secure_EventProvider(object RCWObj)
+        {
+            // The cast throws if RCWObj is not a connection point container.
+            this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer)RCWObj;
+        }
+
+        public void Dispose()
+        {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}
