@@ -49,6 +49,23 @@ namespace VelmeTec
         public virtual extern Array UserRoutine([MarshalAs(UnmanagedType.BStr), In] string pass);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003001b)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetUserData();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void _VtblGap7_482();
+    }
+
+    [ComImport, Guid("D4B41F66-FFA1-4A73-8375-5CA784D9DCD3"), CoClass(typeof(SecureClass))]
+    public interface Secure : _Secure, __Secure_Event
+    {
+    }
+
+    [ComImport, Guid("9E017EE3-6973-4F0A-A8DE-D82C410B2E38"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface __Secure
+    {
+    }
+
+    [ComEventInterface(typeof(__Secure), typeof(__Secure_EventProvider))]
+    public interface __Secure_Event
+    {
     }
 
     [ComImport, Guid("D4B41F66-FFA1-4A73-8375-5CA784D9DCD3"), TypeLibType((short)0x10d0)]

@@ -45,5 +45,20 @@ namespace VelmeTec
             this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        private void Finalize()
+        {
+            // Init may have thrown before setting the connection point; then there is nothing to undo.
+            if (this.m_ConnectionPoint == null)
+            {
+                return;
+            }
+            foreach (__Secure_SinkHelper helper in this.m_aEventSinkHelpers)
+            {
+                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            }
+            this.m_aEventSinkHelpers.Clear();
+            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+        }
     }
 }
