@@ -6,7 +6,7 @@ namespace AxVelmeTec.Example {
     /// </summary>
     public static class Program {
         
-        public static void Main(string[] args) {
+        public static void Main() {
             AxSecure secure = new AxSecure();
             // The ActiveX host's part that Mono lacks: put the control where COM creation would
             // (AxHost's instance field, which GetOcx returns), then attach it as AxHost does.
