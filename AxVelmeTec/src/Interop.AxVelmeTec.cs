@@ -32,8 +32,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Register", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Register();
-            return retVal;
+            return this.ocx.Register();
         }
         
         /// <summary>
@@ -45,18 +44,14 @@ namespace AxVelmeTec {
             }
             // This overload calls Initialize through reflection and passes an empty string as its
             // single argument, rather than calling the interface method directly.
-            object[] paramsArray = new object[1];
-            paramsArray[0] = "";
-            object[] @params = paramsArray;
-            System.Type targetType = typeof(VelmeTec._Secure);
+            object[] @params = new object[] { "" };
             // GetMethod by name alone throws AmbiguousMatchException if _Secure declares more than
             // one method named Initialize.
-            System.Reflection.MethodInfo _refMethodInfo = targetType.GetMethod("Initialize");
+            System.Reflection.MethodInfo _refMethodInfo = typeof(VelmeTec._Secure).GetMethod("Initialize");
             // Because this goes through MethodInfo.Invoke, an exception from the control arrives
             // wrapped in TargetInvocationException, unlike the direct-call wrappers. A null result
             // would fail the unboxing cast to bool.
-            bool _retVal = ((bool)(_refMethodInfo.Invoke(this.ocx, @params)));
-            return _retVal;
+            return ((bool)(_refMethodInfo.Invoke(this.ocx, @params)));
         }
         
         /// <summary>
@@ -66,8 +61,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Initialize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Initialize(protected_file);
-            return retVal;
+            return this.ocx.Initialize(protected_file);
         }
         
         /// <summary>
@@ -77,8 +71,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Authenticate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.Authenticate(pass);
-            return retVal;
+            return this.ocx.Authenticate(pass);
         }
         
         /// <summary>
@@ -88,8 +81,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RegistrationName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.RegistrationName();
-            return retVal;
+            return this.ocx.RegistrationName();
         }
         
         /// <summary>
@@ -119,8 +111,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Auth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.Auth(text);
-            return retVal;
+            return this.ocx.Auth(text);
         }
         
         /// <summary>
@@ -170,8 +161,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Integrity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Integrity();
-            return retVal;
+            return this.ocx.Integrity();
         }
         
         /// <summary>
@@ -193,8 +183,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetString(number);
-            return retVal;
+            return this.ocx.GetString(number);
         }
         
         /// <summary>
@@ -204,8 +193,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Request", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.Request(pass);
-            return retVal;
+            return this.ocx.Request(pass);
         }
         
         /// <summary>
@@ -215,8 +203,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UserRoutine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            System.Array retVal = this.ocx.UserRoutine(pass);
-            return retVal;
+            return this.ocx.UserRoutine(pass);
         }
         
         /// <summary>
@@ -226,8 +213,7 @@ namespace AxVelmeTec {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUserData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetUserData();
-            return retVal;
+            return this.ocx.GetUserData();
         }
         
         /// <summary>
