@@ -6,10 +6,10 @@ namespace VelmeTec
 
     /// <summary>
     /// The source-interface name list ends in a double NUL, as ComSourceInterfaces requires;
-    /// ClassInterface 0 means no class interface is generated, so callers go through the interfaces
-    /// this class implements.
+    /// ClassInterfaceType.None means no class interface is generated, so callers go through the
+    /// interfaces this class implements.
     /// </summary>
-    [ComImport, ClassInterface((short)0), ComSourceInterfaces("VelmeTec.__Secure\0\0"), Guid("686EC335-8830-4646-A803-9506EC6AF7AE"), TypeLibType((short)0x20)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("VelmeTec.__Secure\0\0"), Guid("686EC335-8830-4646-A803-9506EC6AF7AE"), TypeLibType(TypeLibTypeFlags.FControl)]
     public class SecureClass : _Secure, Secure, __Secure_Event
     {
         /// <summary>

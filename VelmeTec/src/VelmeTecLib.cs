@@ -25,11 +25,9 @@ namespace VelmeTec
         private void Init()
         {
             UCOMIConnectionPoint pCP = null;
-            // Guid(byte[]) reads the first three fields little-endian, so these bytes do not
-            // follow the GUID's written order.
-            Guid gUID = new Guid(new byte[] { 0xe3, 0x7e, 1, 0x9e, 0x73, 0x69, 10, 0x4f, 0xa8, 0xde, 0xd8, 0x2c, 0x41, 11, 0x2e, 0x38 });
+            Guid guid = typeof(__Secure).GUID;
             // A failing HRESULT throws here, leaving the connection point and sink list unset.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out pCP);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
             this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
